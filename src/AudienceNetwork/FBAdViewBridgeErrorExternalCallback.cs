@@ -1,0 +1,7 @@
+namespace AudienceNetwork
+{
+    /// <summary>
+    /// Internal form adding uniqueId; code outside this assembly cannot reference it.
+    /// </summary>
+    internal delegate void FBAdViewBridgeErrorExternalCallback(int uniqueId, string error);
+}

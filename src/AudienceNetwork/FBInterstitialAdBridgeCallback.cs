@@ -1,0 +1,7 @@
+namespace AudienceNetwork
+{
+    /// <summary>
+    /// Takes no arguments, so handlers must capture any ad state themselves.
+    /// </summary>
+    public delegate void FBInterstitialAdBridgeCallback();
+}

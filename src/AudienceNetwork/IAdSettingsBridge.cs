@@ -1,0 +1,11 @@
+namespace AudienceNetwork
+{
+    /// <summary>
+    /// Internal contract, so only this assembly can implement or call it.
+    /// </summary>
+    internal interface IAdSettingsBridge
+    {
+        void addTestDevice(string deviceID);
+        void setUrlPrefix(string urlPrefix);
+    }
+}

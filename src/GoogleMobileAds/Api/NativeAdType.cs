@@ -1,0 +1,13 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Defines a native ad format.
+    /// </summary>
+    public enum NativeAdType
+    {
+        /// <summary>
+        /// Ad format with a custom template defined in the console.
+        /// </summary>
+        CustomTemplate
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the selected language, which prefixes most saved keys.
+/// </summary>
+public class XMenuScript : MonoBehaviour
+{
+    public int Level;
+    public string Dil;
+    void Awake()
+    {
+        Dil = PlayerPrefs.GetString("Dil");
+    }
+
+    void Start()
+    {
+
+    }
+    void Update()
+    {
+       
+    }
+    public void _Dil(string SS)
+    {
+        Dil = SS;
+        PlayerPrefs.SetString("Dil", Dil);
+    }
+}
