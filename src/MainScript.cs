@@ -177,10 +177,6 @@ public class MainScript : MonoBehaviour
         }
         Diamond = _Diamond;
 
-        // Clamp keeps SualNomre a valid position after increments, e.g. 10 questions gives a range
-        // of 0 to 9, but the lookups above already ran with the unclamped value this frame.
-        SualNomre = Mathf.Clamp(SualNomre,0,SecilmisSuallar.Length - 1);
-
         // Flags are mirrored into Backstage before being cleared below, so other components see
         // each event for this frame.
         Backstage.Remove = Remove;
@@ -210,6 +206,11 @@ public class MainScript : MonoBehaviour
             print("Novbeti Sual");
             NextSual = false;
         }
+
+        // Clamp keeps SualNomre a valid position after the increments above, e.g. 10 questions
+        // gives a range of 0 to 9, before anything looks it up again.
+        SualNomre = Mathf.Clamp(SualNomre,0,SecilmisSuallar.Length - 1);
+
         if (FailQues)
         {
             _anim.SetBool("Fail", true);
