@@ -59,7 +59,6 @@ public static class Scenes
             level.gameObject.SetActive(pack != null);
             level.SaveKey = pack?.Name;
             level.SualSize = pack == null ? 0 : pack.Suallar.Length - 1;
-            level.ScreenName = "Az New";
             level.Menu = menu;
             level.BTN = level.gameObject.AddComponent<Button>();
             level.BTN.onClick.AddListener(level.Play);

@@ -53,10 +53,14 @@ static class Player
     {
         var pressed = new List<XKey>();
         foreach (char letter in letters)
-        {
-            pressed.Add(Keys.First(key => key.thisLetter == letter.ToString() && !pressed.Contains(key)));
-            Press(pressed.Last().name, Engine.Step);
-        }
+            Press(NextKey(letter, pressed), Engine.Step);
+    }
+
+    /// <summary>The name of a key that shows the letter and is not pressed yet; it is added to the pressed ones.</summary>
+    public static string NextKey(char letter, List<XKey> pressed)
+    {
+        pressed.Add(Keys.First(key => key.thisLetter == letter.ToString() && !pressed.Contains(key)));
+        return pressed.Last().name;
     }
 
     public static MainScript Main => Object.FindObjectOfType<MainScript>();

@@ -20,8 +20,7 @@ public class StartTests
             string answer = Player.Main.Cavabi;
             if (pressed.Count == answer.Length)
                 return null;
-            pressed.Add(Player.Keys.First(key => key.thisLetter == answer.Substring(pressed.Count, 1) && !pressed.Contains(key)));
-            return pressed.Last().name;
+            return Player.NextKey(answer[pressed.Count], pressed);
         }
     }
 
