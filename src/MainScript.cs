@@ -152,6 +152,8 @@ public class MainScript : MonoBehaviour
         if (DeletingAccount)
         {
             PlayerPrefs.DeleteAll();
+            // Leaving for the menu ends the writes above, which would save the old values again.
+            Exit();
             DeletingAccount = false;
         }
 

@@ -51,8 +51,8 @@ public class XTablo : MonoBehaviour
         if (Backstage.HelpDes)
         {
             // The hint reveals the correct letter at the next position of the shuffled reveal
-            // order.
-            if(TabloNumber == alltablo.Yardim[alltablo.YardimInt])
+            // order; MainScript has already counted this hint in YardimInt.
+            if(TabloNumber == alltablo.Yardim[alltablo.YardimInt - 1])
             {
                 HelpText.text = alltablo.Main.Suallar.Cavablar[alltablo.Main.SecilmisSuallar[alltablo.Main.SualNomre]].Substring(TabloNumber, 1) + string.Empty;
                 print("XKey");

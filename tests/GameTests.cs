@@ -161,7 +161,7 @@ public class GameTests
     }
 
     [Fact]
-    public void RevealingALetterSpendsOneAndShowsTheRightLetterInOneBox()
+    public void EachRevealSpendsOneAndShowsOneMoreRightLetter()
     {
         var main = Player.Open();
         string answer = main.Cavabi;
@@ -170,6 +170,9 @@ public class GameTests
         var shown = Enumerable.Range(0, answer.Length).Where(n => Player.Text($"Row{answer.Length} Box{n + 1}") != "").ToList();
         Assert.Single(shown);
         Assert.Equal(answer.Substring(shown[0], 1), Player.Text($"Row{answer.Length} Box{shown[0] + 1}"));
+        for (int n = 1; n < answer.Length; n++)
+            Player.Press("LookHerif");
+        Assert.Equal(answer, string.Concat(Enumerable.Range(1, answer.Length).Select(n => Player.Text($"Row{answer.Length} Box{n}"))));
     }
 
     [Fact]
@@ -257,10 +260,14 @@ public class GameTests
     [Fact]
     public void DeletingAccountWipesTheSavedValues()
     {
-        Player.Open().DeletingAccount = true;
-        Engine.Frame();
+        var main = Player.Open();
+        Player.Type(main.Cavabi);
+        Engine.Run(2.5f);
+        main.DeletingAccount = true;
+        Engine.Run(0.5f);
+        Assert.Equal("Menu", SceneManager.GetActiveScene().name);
         Assert.Equal(("", ""), (PlayerPrefs.GetString("Dil"), PlayerPrefs.GetString("Save ID")));
-        Assert.Equal(0, PlayerPrefs.GetInt("AZSimsek"));
+        Assert.Equal((0, 0, 0f), (PlayerPrefs.GetInt("DiamondAZ"), PlayerPrefs.GetInt("BirAZSualNomresi"), PlayerPrefs.GetFloat("BirAZBrain")));
     }
 
     [Fact]
