@@ -81,91 +81,91 @@ public class XAllTablo : MonoBehaviour
     {
         if(Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 2)
         {
-            Box[0].gameObject.SetActive(true);
+            Box[0].SetActive(true);
         }
         else
         {
-            Box[0].gameObject.SetActive(false);
+            Box[0].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 3)
         {
-            Box[1].gameObject.SetActive(true);
+            Box[1].SetActive(true);
         }
         else
         {
-            Box[1].gameObject.SetActive(false);
+            Box[1].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 4)
         {
-            Box[2].gameObject.SetActive(true);
+            Box[2].SetActive(true);
         }
         else
         {
-            Box[2].gameObject.SetActive(false);
+            Box[2].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 5)
         {
-            Box[3].gameObject.SetActive(true);
+            Box[3].SetActive(true);
         }
         else
         {
-            Box[3].gameObject.SetActive(false);
+            Box[3].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 6)
         {
-            Box[4].gameObject.SetActive(true);
+            Box[4].SetActive(true);
         }
         else
         {
-            Box[4].gameObject.SetActive(false);
+            Box[4].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 7)
         {
-            Box[5].gameObject.SetActive(true);
+            Box[5].SetActive(true);
         }
         else
         {
-            Box[5].gameObject.SetActive(false);
+            Box[5].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 8)
         {
-            Box[6].gameObject.SetActive(true);
+            Box[6].SetActive(true);
         }
         else
         {
-            Box[6].gameObject.SetActive(false);
+            Box[6].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 9)
         {
-            Box[7].gameObject.SetActive(true);
+            Box[7].SetActive(true);
         }
         else
         {
-            Box[7].gameObject.SetActive(false);
+            Box[7].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 10)
         {
-            Box[8].gameObject.SetActive(true);
+            Box[8].SetActive(true);
         }
         else
         {
-            Box[8].gameObject.SetActive(false);
+            Box[8].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 11)
         {
-            Box[9].gameObject.SetActive(true);
+            Box[9].SetActive(true);
         }
         else
         {
-            Box[9].gameObject.SetActive(false);
+            Box[9].SetActive(false);
         }
         if (Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length == 12)
         {
-            Box[10].gameObject.SetActive(true);
+            Box[10].SetActive(true);
         }
         else
         {
-            Box[10].gameObject.SetActive(false);
+            Box[10].SetActive(false);
         }
     }
 }

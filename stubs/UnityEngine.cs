@@ -89,7 +89,6 @@ namespace UnityEngine
             Engine.Objects.Add(this);
         }
 
-        public GameObject gameObject => this;
         public bool activeSelf { get; private set; } = true;
         public bool activeInHierarchy => activeSelf && (parent == null || parent.activeInHierarchy);
         internal bool Kept => kept || parent != null && parent.Kept;
