@@ -69,7 +69,7 @@ public class MainScript : MonoBehaviour
     private void Start()
     {
         Diamond = _Diamond;
-        Suallar = FindObjectOfType<XSuallar>().GetComponent<XSuallar>();
+        Suallar = FindObjectOfType<XSuallar>();
         SaveID = Suallar.gameObject.name;
         Basla();
 
