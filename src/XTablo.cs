@@ -27,7 +27,7 @@ public class XTablo : MonoBehaviour
 
         if (alltablo.Main.Cavab.Length > TabloNumber)
         {
-            ThisText.text = alltablo.Main.Cavab.Substring(TabloNumber,1) + string.Empty;
+            ThisText.text = alltablo.Main.Cavab.Substring(TabloNumber,1);
             Selected.gameObject.SetActive(true);
         }
         else
@@ -54,7 +54,7 @@ public class XTablo : MonoBehaviour
             // order; MainScript has already counted this hint in YardimInt.
             if(TabloNumber == alltablo.Yardim[alltablo.YardimInt - 1])
             {
-                HelpText.text = alltablo.Main.Suallar.Cavablar[alltablo.Main.SecilmisSuallar[alltablo.Main.SualNomre]].Substring(TabloNumber, 1) + string.Empty;
+                HelpText.text = alltablo.Main.Suallar.Cavablar[alltablo.Main.SecilmisSuallar[alltablo.Main.SualNomre]].Substring(TabloNumber, 1);
                 print("XKey");
             }
 
