@@ -274,15 +274,15 @@ public class MainScript : MonoBehaviour
     public void SualSiralamasi()
     {
         SecilmisSuallar = new int[Suallar.Suallar.Length];
-        string First = "-";
+        string Used = "-";
         for (int i = 0; i < Suallar.Suallar.Length; i++)
         {
             int index = Random.Range(0, Suallar.Suallar.Length);
-            while (First.Contains("-" + index.ToString() + "-"))
+            while (Used.Contains("-" + index.ToString() + "-"))
             {
                 index = Random.Range(0, Suallar.Suallar.Length);
             }
-            First += index + "-";
+            Used += index + "-";
             SecilmisSuallar[i] = index;
         }
     }

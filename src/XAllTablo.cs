@@ -60,15 +60,15 @@ public class XAllTablo : MonoBehaviour
     /// </summary>
     public void RandomNumber()
     {
-        string First = "-";
+        string Used = "-";
         for (int i = 0; i < Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length; i++)
         {
             int index = Random.Range(0, Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length);
-            while (First.Contains("-" + index.ToString() + "-"))
+            while (Used.Contains("-" + index.ToString() + "-"))
             {
                 index = Random.Range(0, Main.Suallar.Cavablar[Main.SecilmisSuallar[Main.SualNomre]].Length);
             }
-            First += index + "-";
+            Used += index + "-";
             Yardim[i] = index;
         }
     }

@@ -54,15 +54,15 @@ public class XKeyboard : MonoBehaviour
         {
             HerifCavab[i] = string.Empty;
         }       
-        string First = "-";
+        string Used = "-";
         for (int i = 0; i < RandomNumber.Length; i++)
         {
             int index = Random.Range(0, RandomNumber.Length);
-            while (First.Contains("-" + index.ToString() + "-"))
+            while (Used.Contains("-" + index.ToString() + "-"))
             {
                 index = Random.Range(0, RandomNumber.Length);
             }
-            First += index + "-";
+            Used += index + "-";
             RandomNumber[i] = index;
         }
     }
