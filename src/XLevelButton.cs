@@ -31,10 +31,10 @@ public class XLevelButton : MonoBehaviour
     void Update()
     {
         
-        float a = SualNomre;
+        float answered = SualNomre;
 
         // Float division is needed, e.g. 5 of 20 fills 0.25, where integer division would give 0.
-        Brainimage.fillAmount = a / SualSize;
+        Brainimage.fillAmount = answered / SualSize;
 
         if(SualNomre >= SualSize)
         {

@@ -20,9 +20,9 @@ public class XMenuScript : MonoBehaviour
     {
        
     }
-    public void _Dil(string SS)
+    public void _Dil(string dil)
     {
-        Dil = SS;
+        Dil = dil;
         PlayerPrefs.SetString("Dil", Dil);
     }
 }
